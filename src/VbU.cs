@@ -1,0 +1,409 @@
+using System;
+
+public class VbU
+{
+    /// <summary>
+    /// Convert Ascii Encoding Value to a two digit Hex string
+    /// </summary>
+    /// <param name="iAsc">Input Ascii Encoding Value (int)</param>
+    /// <returns>string representation of corresponding Hex value</returns>
+    public static string Hex(int iAsc)
+    {
+        string sErr = "";
+        string Ret = "";
+
+        try
+        {
+            Ret = string.Format("{0:x2}", iAsc);
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return Ret;
+    }
+
+    /// <summary>
+    /// Convert Ascii Encoding Value to Chr.
+    /// </summary>
+    /// <param name="iChr">Input Ascii Encoding Value (short)</param>
+    /// <returns>string representation of corresponding Chr</returns>
+    public static string Chr(short iChr)
+    {
+        string sErr = "";
+        byte[] byAsc = new byte[1];
+        string sRet = "";
+
+        try
+        { 
+            if (iChr < 0 || iChr > 255)
+                return sRet;
+            byAsc[0] = (byte)iChr;
+            sRet = ((char)byAsc[0]).ToString();
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return sRet;
+    }
+
+    public static int Asc(string sChr)
+    {
+        string sErr = "";
+        int iRet = 0;
+        byte[] iAsc;
+        byte baAsc = 0;
+
+        try
+        {
+            iAsc = System.Text.Encoding.ASCII.GetBytes(sChr);
+            baAsc = (byte)iAsc[0];
+            iRet = baAsc;
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return iRet;
+    }
+
+    public static string Mid(string sInput, int iStart, int iNoOfChrs = -1)
+    {
+        string sErr = "";
+        string sRet = "";
+
+        if (sInput.Length <= 0) return sRet;
+        if (iStart <= 0) return sRet;
+
+        try
+        {
+            if (iNoOfChrs == -1)
+                sRet = sInput.Substring(iStart - 1);
+            else
+            {
+                if ((iNoOfChrs + iStart - 1) > sInput.Length)
+                    sRet = sInput.Substring(iStart - 1);
+                else
+                    sRet = sInput.Substring(iStart - 1, iNoOfChrs);
+            }
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return sRet;
+    }
+
+    /// <summary>
+    /// Get Right Part of a String
+    /// </summary>
+    /// <param name="sInput">Input string</param>
+    /// <param name="iLen">no of chars required</param>
+    /// <returns>Right part of sInut of Length iLen</returns>
+    public static string Right(string sInput, int iLen)
+    {
+        string sErr = "";
+        string sRet = "";
+
+        if (sInput.Length <= 0) return sRet;
+        if (iLen <= 0) return sRet;
+        if (iLen > sInput.Length) return sRet;
+
+        try
+        {
+            sRet = sInput.Substring(sInput.Length - iLen, iLen);
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return sRet;
+    }
+
+    public static int Len(string sInput)
+    {
+        return sInput.Length;
+    }
+
+    public static string HextoDec(string OneChr)
+    {
+        string sErr = "";
+        short sRetVal;
+        string sRet = "";
+
+        try
+        {
+            switch (OneChr)
+            {
+                case "a":
+                    sRetVal = 10;
+                    break;
+
+                case "A":
+                    sRetVal = 10;
+                    break;
+
+                case "b":
+                    sRetVal = 11;
+                    break;
+
+                case "B":
+                    sRetVal = 11;
+                    break;
+
+                case "c":
+                    sRetVal = 12;
+                    break;
+
+                case "C":
+                    sRetVal = 12;
+                    break;
+
+                case "d":
+                    sRetVal = 13;
+                    break;
+
+                case "D":
+                    sRetVal = 13;
+                    break;
+
+                case "e":
+                    sRetVal = 14;
+                    break;
+
+                case "E":
+                    sRetVal = 14;
+                    break;
+
+                case "f":
+                    sRetVal = 15;
+                    break;
+
+                case "F":
+                    sRetVal = 15;
+                    break;
+
+                default:
+                    if (!short.TryParse(OneChr, out sRetVal)) sRetVal = 0;
+                    break;
+            }
+
+            sRet = sRetVal.ToString().Trim();
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return sRet;
+    }
+
+    public static string Hex_Decimal(string TwoChrs)
+    {
+        string sErr = "";
+        string iRet = "";
+        int iVal1 = 0, iVal2 = 0;
+
+        try
+        {
+            if (TwoChrs.Length >= 2)
+            {
+                if (!int.TryParse(HextoDec(VbU.Mid(TwoChrs, 1, 1)), out iVal2)) iVal2 = 0;
+                if (!int.TryParse(HextoDec(VbU.Mid(TwoChrs, 2, 1)), out iVal1)) iVal1 = 0;
+
+                iVal2 = (iVal2 * 16) + iVal1;
+            }
+            iRet = iVal2.ToString().Trim();
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return iRet;
+    }
+
+    public static string HexToAscii(string strRawData)
+    {
+        string sRet = "";
+        string sErr = "";
+        int nMax;
+        int nIdx;
+
+        try
+        {
+            nMax = Len(strRawData);
+            for (nIdx = 1; nIdx < nMax; nIdx += 2)
+            {
+                sRet = sRet + VbU.Chr(CShort(Hex_Decimal(VbU.Mid(strRawData, nIdx, 2))));
+            }
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return sRet;
+    }
+
+    public static int CInt(string OneChr)
+    {
+        int iRet = 0;
+        string sErr = "";
+
+        try
+        {
+            if (!int.TryParse(OneChr, out iRet)) iRet = 0;
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return iRet;
+    }
+
+    public static short CShort(string OneChr)
+    {
+        short iRet = 0;
+        string sErr = "";
+
+        try
+        {
+            if (!short.TryParse(OneChr, out iRet)) iRet = 0;
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return iRet;
+    }
+
+    /// <summary>
+    /// Convert Ascii Encode Value to Hex Value
+    /// </summary>
+    /// <param name="strData">Ascii string</param>
+    /// <returns>Hex String</returns>
+    public static string ConvHex(string strData)
+    {
+        string sRet = "";
+        string sErr = "";
+        int nMax;
+        int nIdx;
+
+        try
+        {
+            nMax = Len(strData);
+            for (nIdx = 1; nIdx <= nMax; nIdx++)
+            {
+                if ((Hex(Asc(Mid(strData, nIdx, 1))) == "0"))
+                {
+                    sRet = sRet + "0" + Hex(Asc(Mid(strData, nIdx, 1)));
+                }
+                else
+                {
+                    if (Len(Hex(Asc(Mid(strData, nIdx, 1))))==1) 
+                        sRet = sRet + "0" + Hex(Asc(Mid(strData, nIdx, 1)));
+                    else
+                        sRet = sRet + Hex(Asc(Mid(strData, nIdx, 1)));
+                }
+            }
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return sRet;
+    }
+
+    public static string ByteArrayToString(byte[] inputAry)
+    {
+        string sErr = "";
+        string sRet = "";
+
+        try
+        {
+            if (inputAry.Length <= 0) return sRet;
+            for (int i = 0; i < inputAry.Length; i++)
+                sRet += VbU.Chr(inputAry[i]);
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+            sRet = "";
+        }
+
+        return sRet;
+    }
+
+    public static byte[] StringToByteArray(string inputStr)
+    {
+        string sErr = "";
+
+        try
+        {
+            return System.Text.Encoding.ASCII.GetBytes(inputStr);
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+            return null;
+        }
+    }
+
+    public static string ByteArrayToHexString(byte[] inputAry)
+    {
+        string sErr = "";
+        string sRet = "";
+
+        try
+        {
+            if (inputAry.Length <= 0) return sRet;
+            for (int i = 0; i < inputAry.Length; i++)
+            {
+                sRet += VbU.Hex(inputAry[i]);
+            }
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+            sRet = "";
+        }
+
+        return sRet;
+    }
+
+    public static byte[] HexStringToByteArray(string strRawData)
+    {
+        byte[] cRet = null;
+        string sErr = "";
+        int nMax;
+        int nIdx, nIdx2;
+
+        try
+        {
+            nMax = Len(strRawData);
+            cRet = new byte[nMax / 2];
+            nIdx2 = 0;
+            for (nIdx = 1; nIdx < nMax; nIdx += 2)
+            {
+                cRet[nIdx2] = (byte)CShort(Hex_Decimal(VbU.Mid(strRawData, nIdx, 2)));
+                nIdx2 += 1;
+            }
+        }
+        catch (Exception e)
+        {
+            sErr = e.Message.ToString();
+        }
+
+        return cRet;
+    }
+}
