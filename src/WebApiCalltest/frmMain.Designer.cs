@@ -123,6 +123,7 @@ namespace WebApiCalltest
             this.btnCall.TabIndex = 8;
             this.btnCall.Text = "Call";
             this.btnCall.UseVisualStyleBackColor = true;
+            this.btnCall.Click += new System.EventHandler(this.btnCall_Click);
             // 
             // lblDuration
             // 

@@ -1,5 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using WebApiCalltest;
 using Xunit;
 
@@ -64,6 +70,83 @@ public class frmMainTests
             txtRequest.Text = "not hex";
             Ctl<Button>(oForm, "btnDecrypt").PerformClick();
             Assert.Equal("not hex", txtRequest.Text);
+        }
+    }
+
+    // the stand-in service, started as its Main starts it, on a free loopback port
+    static HttpListener StartStub(out string sUrl)
+    {
+        TcpListener oPort = new TcpListener(IPAddress.Loopback, 0);
+        oPort.Start();
+        sUrl = "http://127.0.0.1:" + ((IPEndPoint)oPort.LocalEndpoint).Port + "/";
+        oPort.Stop();
+        return SvcStub.Program.Start(sUrl);
+    }
+
+    [Fact]
+    public void CallPostsThenLists()
+    {
+        string sUrl;
+        HttpListener oStub = StartStub(out sUrl);
+        try
+        {
+            using (frmMain oForm = ShowMain())
+            {
+                TextBox txtRequest = Ctl<TextBox>(oForm, "txtRequest");
+                TextBox txtResponse = Ctl<TextBox>(oForm, "txtResponse");
+                Ctl<TextBox>(oForm, "txtSvcUrl").Text = sUrl;
+                foreach (string sName in new[] { "Asha", "Ravi" })
+                {
+                    txtRequest.Text = JsonConvert.SerializeObject(new VisitorEntryItem { visitorName = sName });
+                    Ctl<Button>(oForm, "btnCall").PerformClick();
+                    Assert.StartsWith("200 OK", txtResponse.Text);
+                }
+
+                txtRequest.Text = "";
+                Ctl<Button>(oForm, "btnCall").PerformClick();
+                Assert.Contains("\"visitorName\": \"Ravi\"", txtResponse.Text);
+                string sList = txtResponse.Text.Substring(txtResponse.Text.IndexOf('['));
+                Assert.Equal(new[] { "Asha", "Ravi" }, JsonConvert.DeserializeObject<List<VisitorEntryItem>>(sList).Select(o => o.visitorName));
+                Assert.EndsWith(" ms", Ctl<Label>(oForm, "lblDuration").Text);
+                string sLog = File.ReadAllText(clsLogs.GetLogFolderPath() + "\\SavApiCallTestLog_" + DateTime.Now.ToString("yyyyMMdd") + ".txt");
+                Assert.Contains("GET " + sUrl, sLog);
+            }
+        }
+        finally
+        {
+            oStub.Stop();
+        }
+    }
+
+    [Fact]
+    public void CallShowsErrors()
+    {
+        string sUrl;
+        HttpListener oStub = StartStub(out sUrl);
+        try
+        {
+            using (frmMain oForm = ShowMain())
+            {
+                TextBox txtResponse = Ctl<TextBox>(oForm, "txtResponse");
+                Ctl<TextBox>(oForm, "txtSvcUrl").Text = "";
+                Ctl<Button>(oForm, "btnCall").PerformClick();
+                Assert.Contains("URI", txtResponse.Text);
+
+                // the stand-in's error body does not read as a VisitorEntryItem: shown as it came
+                Ctl<TextBox>(oForm, "txtSvcUrl").Text = sUrl;
+                Ctl<TextBox>(oForm, "txtRequest").Text = "not json";
+                Ctl<Button>(oForm, "btnCall").PerformClick();
+                Assert.StartsWith("400", txtResponse.Text);
+                Assert.Contains("\"respdesc\":\"Unexpected character", txtResponse.Text);
+
+                oStub.Stop();
+                Ctl<Button>(oForm, "btnCall").PerformClick();
+                Assert.Equal("Connection refused", txtResponse.Text);
+            }
+        }
+        finally
+        {
+            oStub.Stop();
         }
     }
 }
