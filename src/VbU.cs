@@ -59,7 +59,7 @@ public class VbU
 
         try
         {
-            iAsc = System.Text.Encoding.ASCII.GetBytes(sChr);
+            iAsc = System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(sChr);
             baAsc = (byte)iAsc[0];
             iRet = baAsc;
         }
@@ -350,7 +350,7 @@ public class VbU
 
         try
         {
-            return System.Text.Encoding.ASCII.GetBytes(inputStr);
+            return System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(inputStr);
         }
         catch (Exception e)
         {

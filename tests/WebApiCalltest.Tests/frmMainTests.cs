@@ -67,6 +67,11 @@ public class frmMainTests
             Ctl<Button>(oForm, "btnDecrypt").PerformClick();
             Assert.Equal("Hello Web Api", txtRequest.Text);
 
+            txtRequest.Text = "Caf\u00e9 100\u00b0";
+            Ctl<Button>(oForm, "btnEncrypt").PerformClick();
+            Ctl<Button>(oForm, "btnDecrypt").PerformClick();
+            Assert.Equal("Caf\u00e9 100\u00b0", txtRequest.Text);
+
             txtRequest.Text = "not hex";
             Ctl<Button>(oForm, "btnDecrypt").PerformClick();
             Assert.Equal("not hex", txtRequest.Text);
