@@ -32,15 +32,13 @@ public class VbU
     public static string Chr(short iChr)
     {
         string sErr = "";
-        byte[] byAsc = new byte[1];
         string sRet = "";
 
         try
         { 
             if (iChr < 0 || iChr > 255)
                 return sRet;
-            byAsc[0] = (byte)iChr;
-            sRet = ((char)byAsc[0]).ToString();
+            sRet = ((char)iChr).ToString();
         }
         catch (Exception e)
         {
@@ -55,13 +53,11 @@ public class VbU
         string sErr = "";
         int iRet = 0;
         byte[] iAsc;
-        byte baAsc = 0;
 
         try
         {
             iAsc = System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(sChr);
-            baAsc = (byte)iAsc[0];
-            iRet = baAsc;
+            iRet = iAsc[0];
         }
         catch (Exception e)
         {
