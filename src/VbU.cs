@@ -52,12 +52,12 @@ public class VbU
     {
         string sErr = "";
         int iRet = 0;
-        byte[] iAsc;
+        byte[] byAsc;
 
         try
         {
-            iAsc = System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(sChr);
-            iRet = iAsc[0];
+            byAsc = System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(sChr);
+            iRet = byAsc[0];
         }
         catch (Exception e)
         {
@@ -130,7 +130,7 @@ public class VbU
     public static string HextoDec(string OneChr)
     {
         string sErr = "";
-        short sRetVal;
+        short iRetVal;
         string sRet = "";
 
         try
@@ -138,59 +138,59 @@ public class VbU
             switch (OneChr)
             {
                 case "a":
-                    sRetVal = 10;
+                    iRetVal = 10;
                     break;
 
                 case "A":
-                    sRetVal = 10;
+                    iRetVal = 10;
                     break;
 
                 case "b":
-                    sRetVal = 11;
+                    iRetVal = 11;
                     break;
 
                 case "B":
-                    sRetVal = 11;
+                    iRetVal = 11;
                     break;
 
                 case "c":
-                    sRetVal = 12;
+                    iRetVal = 12;
                     break;
 
                 case "C":
-                    sRetVal = 12;
+                    iRetVal = 12;
                     break;
 
                 case "d":
-                    sRetVal = 13;
+                    iRetVal = 13;
                     break;
 
                 case "D":
-                    sRetVal = 13;
+                    iRetVal = 13;
                     break;
 
                 case "e":
-                    sRetVal = 14;
+                    iRetVal = 14;
                     break;
 
                 case "E":
-                    sRetVal = 14;
+                    iRetVal = 14;
                     break;
 
                 case "f":
-                    sRetVal = 15;
+                    iRetVal = 15;
                     break;
 
                 case "F":
-                    sRetVal = 15;
+                    iRetVal = 15;
                     break;
 
                 default:
-                    if (!short.TryParse(OneChr, out sRetVal)) sRetVal = 0;
+                    if (!short.TryParse(OneChr, out iRetVal)) iRetVal = 0;
                     break;
             }
 
-            sRet = sRetVal.ToString().Trim();
+            sRet = iRetVal.ToString().Trim();
         }
         catch (Exception e)
         {
@@ -203,7 +203,7 @@ public class VbU
     public static string Hex_Decimal(string TwoChrs)
     {
         string sErr = "";
-        string iRet = "";
+        string sRet = "";
         int iVal1 = 0, iVal2 = 0;
 
         try
@@ -215,14 +215,14 @@ public class VbU
 
                 iVal2 = (iVal2 * 16) + iVal1;
             }
-            iRet = iVal2.ToString().Trim();
+            sRet = iVal2.ToString().Trim();
         }
         catch (Exception e)
         {
             sErr = e.Message.ToString();
         }
 
-        return iRet;
+        return sRet;
     }
 
     public static string HexToAscii(string strRawData)
@@ -248,14 +248,14 @@ public class VbU
         return sRet;
     }
 
-    public static int CInt(string OneChr)
+    public static int CInt(string sInput)
     {
         int iRet = 0;
         string sErr = "";
 
         try
         {
-            if (!int.TryParse(OneChr, out iRet)) iRet = 0;
+            if (!int.TryParse(sInput, out iRet)) iRet = 0;
         }
         catch (Exception e)
         {
@@ -265,14 +265,14 @@ public class VbU
         return iRet;
     }
 
-    public static short CShort(string OneChr)
+    public static short CShort(string sInput)
     {
         short iRet = 0;
         string sErr = "";
 
         try
         {
-            if (!short.TryParse(OneChr, out iRet)) iRet = 0;
+            if (!short.TryParse(sInput, out iRet)) iRet = 0;
         }
         catch (Exception e)
         {
