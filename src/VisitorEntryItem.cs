@@ -46,7 +46,7 @@ public class VisitorEntryItem
     private string _allowArea_Plant_YN = "";
     private string _areacode = "";
     private string _approvalAuth_Code = "";
-    private string _reqempname = "";
+    private string _reqentrybycode = "";
 
     // AppPasses
     public string locCode
@@ -296,8 +296,8 @@ public class VisitorEntryItem
 
     public string reqEntryByCode
     {
-        get { return _reqempname; }
-        set { _reqempname = value; }
+        get { return _reqentrybycode; }
+        set { _reqentrybycode = value; }
     }
 
 
