@@ -56,7 +56,7 @@ public class VbU
 
         try
         {
-            byAsc = System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(sChr);
+            byAsc = StringToByteArray(sChr);
             iRet = byAsc[0];
         }
         catch (Exception e)
